@@ -7,6 +7,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
+using System.Threading;
 
 namespace MegamicrosACQ1024
 {
@@ -122,12 +123,48 @@ namespace MegamicrosACQ1024
         public unsafe int* B_jet;
 		public Point position_ini;
 		public Size taille_ini;
+		public Thread lecture;
+		public static volatile bool affichage_en_cours = false;
+
+		// Demarrage : fenetre, tableaux non geres, afficheur de niveaux, echelle de couleurs
+		// *********************************************************************************
+		public unsafe Principale()
+		{
+			buf = (byte*)Module1.fa(64u);
+			R_jet = (int*)Module1.fa(512u);
+			V_jet = (int*)Module1.fa(512u);
+			B_jet = (int*)Module1.fa(512u);
+			num_mic_valid = (int*)Module1.fa(4096u);
+			num_voies_valid = (int*)Module1.fa(64u);
+			InitializeComponent();
+			txtBox_Info = textBox_Info;
+			TimeOut = 1000;
+			creation_cases();
+			init_colorbar();
+			valide_micros();
+			affiche_micros(false);
+			// The designer sets Checked before it attaches the handlers, so the screen is put in
+			// step with the check boxes here.
+			checkBox_Record_CheckedChanged(this, null);
+			checkBox_Nom_Fich_CheckedChanged(this, null);
+			checkBox_Test_CheckedChanged(this, null);
+			// Only Init is usable until the box answers.
+			for (int k = 0; k < 12; k++) {
+				enabled[k] = k == 0;
+			}
+			enable();
+		}
 
         private unsafe void fc()
 		{
 			// Micros are reset before the interface is released, while the handle can still send
 			// commands.
 			if (handle != null) {
+				// A run still going is aborted first: its worker sends the stop command and ends.
+				if (started && lecture != null) {
+					aborted = true;
+					lecture.Join();
+				}
 				reset_micros();
 				Module1.libusb_release_interface(handle, 0);
 				Module1.libusb_close(handle);
@@ -529,6 +566,41 @@ namespace MegamicrosACQ1024
 			}
 		}
 
+		// Selection des micros : un octet par faisceau, bit m = micro m du faisceau, et liste des
+		// numeros des micros actifs pour l'afficheur de niveaux
+		// ***************************************************************************************
+		public unsafe byte[] valide_micros()
+		{
+			byte[] bufd = new byte[128];
+			nb_micros = 0;
+			for (int i = 0; i < 128; i++) {
+				for (int m = 0; m < 8; m++) {
+					if (grid[i, m].Checked) {
+						bufd[i] |= (byte)(1 << m);
+						num_mic_valid[nb_micros++] = i * 8 + m;
+					}
+				}
+			}
+			return bufd;
+		}
+
+		// Affichage de la grille de selection (true) ou des micros actifs sur l'afficheur (false)
+		// ***************************************************************************************
+		public void affiche_micros(bool choix)
+		{
+			if (choix) {
+				groupBox_Choix_Micros.Show();
+				groupBox_Choix_Micros.BringToFront();
+				return;
+			}
+			groupBox_Choix_Micros.Hide();
+			for (int i = 0; i < 128; i++) {
+				for (int m = 0; m < 8; m++) {
+					grid_n[i, m].BackColor = grid[i, m].Checked ? Color.Gray : Color.White;
+				}
+			}
+		}
+
 		// Cette routine gere toutes les activations et desactivations des boites de dialogue
 		// en fonction de l'etat de progression du programme ...
 		// **********************************************************************************
@@ -596,6 +668,27 @@ namespace MegamicrosACQ1024
 					commande(n_oct);
 					count_def = true;
 				}
+			}
+		}
+
+		// Choix de la frequence : l'entree affichee de la liste (TopIndex) donne l'horloge, puis
+		// le delai et le nombre d'echantillons
+		// ***************************************************************************************
+		private unsafe void listBox_Freq_Click(object sender, EventArgs e)
+		{
+			int nargs = 1;
+			num_freq = listBox_Freq.TopIndex;
+			// FREQ holds divisors of 500 kHz, and the box takes the divisor less one.
+			frequence = 500000.0f / FREQ[num_freq];
+			buf[0] = 1; 		// command entry - CLOCK
+			buf[1] = (byte)(FREQ[num_freq] - 1);
+			retour = commande(nargs) == nargs + 1 ? 0 : -1;
+			clock_def = retour == 0;
+			if (test)
+				call_verb(string.Format("Fréquence : {0:F0} Hz" + "\r\n", frequence), 0);
+			if (clock_def) {
+				numericUpDown_Delay_ValueChanged(sender, e);
+				calcul_count(sender, e);
 			}
 		}
 
@@ -734,6 +827,44 @@ namespace MegamicrosACQ1024
 				GC.KeepAlive(this);
 				return 0;
 			}
+		}
+
+		// Test du boitier : courte acquisition du seul compteur A, dont les mots doivent revenir
+		// dans l'ordre. Renvoie 0 si le boitier repond, -1 sinon.
+		// ***************************************************************************************
+		public unsafe int test_boitier()
+		{
+			const int nb_ech = 16;
+			int* mots = stackalloc int[nb_ech];
+			int transferes = 0;
+			buf[0] = 9; 		// data type int32
+			buf[1] = 0;
+			commande(1);
+			buf[0] = 5; 		// bloc A : counter only
+			buf[1] = 0;
+			buf[2] = 0xFF;
+			buf[3] = 0x80;
+			commande(3);
+			buf[0] = 4; 		// count
+			buf[1] = nb_ech;
+			buf[2] = 0;
+			buf[3] = 0;
+			buf[4] = 0;
+			commande(4);
+			buf[0] = 2; 		// start soft
+			buf[1] = 0;
+			commande(1);
+			Module1.libusb_bulk_transfer(handle, 0x81, (byte*)mots, nb_ech * 4, &transferes, (uint)TimeOut);
+			buf[0] = 3; 		// stop
+			buf[1] = 0;
+			commande(1);
+			if (transferes != nb_ech * 4)
+				return -1;
+			for (int i = 0; i < nb_ech; i++) {
+				if (mots[i] != i)
+					return -1;
+			}
+			return 0;
 		}
 
 		// Routine de lecture de fichiers de config (.txt)
@@ -979,6 +1110,56 @@ namespace MegamicrosACQ1024
 			if (stream != null) {
 				stream.Dispose();
 			}
+		}
+
+		// Routine d'ecriture de fichiers de config (.txt), dans les lignes que relit lit_config
+		// ***************************************************************************************
+		public void ecrit_config(string config_name)
+		{
+			int i, j;
+			CheckBox[] cpt = { checkBox_CptA, checkBox_CptB, checkBox_CptC, checkBox_CptD };
+			RadioButton[] modes = { radioButton_Start_FM, radioButton_Start_FD, radioButton_Start_EH, radioButton_Start_EB };
+			string[] noms_modes = { "Flanc_montant", "Flanc_descendant", "Etat_haut", "Etat_bas" };
+			StreamWriter sw = File.CreateText(config_name);
+			sw.WriteLine("% Megamicros ACQ_1024");
+			if (commentaires) {
+				foreach (string ligne in commentaire.Split('\n')) {
+					sw.WriteLine("% " + ligne.TrimEnd('\r'));
+				}
+			}
+			// lit_config takes the entry whose divisor is (int)(500000 / val), so the frequency
+			// is written rounded down.
+			sw.WriteLine("Frequence = {0}", 500000 / FREQ[listBox_Freq.TopIndex]);
+			sw.WriteLine("Duree = {0}", checkBox_Definie.Checked ? numericUpDown_Duree.Value : 0);
+			for (j = 0; j < 128; j++) {
+				sw.Write("Faisceau_{0:D3}", j);
+				for (i = 0; i < 8; i++) {
+					sw.Write(grid[j, i].Checked ? " 1" : " 0");
+				}
+				sw.WriteLine();
+			}
+			for (j = 0; j < 4; j++) {
+				sw.Write(BLOC[j] + " =");
+				for (i = 0; i < 4; i++) {
+					sw.Write(grid_VA[j * 4 + i].Checked ? " 1" : " 0");
+				}
+				sw.WriteLine();
+			}
+			sw.Write("Compteur =");
+			for (i = 0; i < 4; i++) {
+				sw.Write(cpt[i].Checked ? " 1" : " 0");
+			}
+			sw.WriteLine();
+			string trig = radioButton_Start_Trig1.Checked ? "Trig1" : radioButton_Start_Trig2.Checked ? "Trig2" : "Soft";
+			for (i = 0; i < 4 && trig != "Soft"; i++) {
+				if (modes[i].Checked)
+					trig = trig + " " + noms_modes[i];
+			}
+			sw.WriteLine("Trig = " + trig);
+			sw.WriteLine("Type = " + (radioButton_Float.Checked ? "float" : "int32"));
+			sw.WriteLine("Enregistrement = " + (checkBox_Record.Checked ? "1" : "0"));
+			sw.WriteLine("Fichier = " + textBox_Rep.Text.TrimEnd('\\') + "\\" + textBox_Nom_Fich.Text);
+			sw.Dispose();
 		}
 
 		// Initialisation de la liaison USB et du Megamicros
@@ -1296,6 +1477,302 @@ namespace MegamicrosACQ1024
 			// as the dialog returned it.
 			if (caract[0] != '\\')
 				nom_dir = nom_dir + "\\";
+		}
+
+		// Choix du fichier de donnees (.dat) du prochain enregistrement
+		// *************************************************************
+		private void button_Fichier_Click(object sender, EventArgs e)
+		{
+			if (saveFileDialog_Data.ShowDialog() != DialogResult.OK)
+				return;
+			acqui_name = saveFileDialog_Data.FileName;
+			call_verb("Fichier : " + acqui_name + "\r\n", 0);
+		}
+
+		// Premier clic : saisie du commentaire, second clic : commentaire garde pour l'enregistrement
+		// ******************************************************************************************
+		private void button_Comment_Click(object sender, EventArgs e)
+		{
+			if (!groupBox_Comment.Visible) {
+				groupBox_Comment.Show();
+				groupBox_Comment.BringToFront();
+				textBox_Comment.Focus();
+				return;
+			}
+			groupBox_Comment.Hide();
+			commentaire = textBox_Comment.Text;
+			commentaires = commentaire.Length > 0;
+		}
+
+		// Lecture d'un fichier mic (128 octets, un par faisceau) dans la grille de selection
+		// **********************************************************************************
+		private void button_Micros_Fichier_Click(object sender, EventArgs e)
+		{
+			if (openFileDialog_Micros.ShowDialog() != DialogResult.OK)
+				return;
+			lit_micros(openFileDialog_Micros.FileName);
+		}
+
+		public void lit_micros(string micros_name)
+		{
+			byte[] bufd = File.ReadAllBytes(micros_name);
+			for (int j = 0; j < 128; j++) {
+				for (int i = 0; i < 8; i++) {
+					grid[j, i].Checked = (bufd[j] & (1 << i)) != 0;
+				}
+				// As in lit_config, the beam, block and "Tous" boxes follow the micros loaded.
+				micro_valide(grid[j, 0], null);
+			}
+			valide_micros();
+			affiche_micros(false);
+			checkBox_Tous.Checked = paq_T.Checked;
+		}
+
+		// Envoi du nombre d'echantillons et, si enregistrement, ouverture du fichier .dat avec
+		// sa configuration a cote (meme nom, .txt)
+		// ***************************************************************************************
+		public int ecrit_fichier_dat()
+		{
+			string nom = acqui_name;
+			calcul_count(this, null);
+			if (retour != 0)
+				return -1;
+			if (!record)
+				return 0;
+			if (fich_auto) {
+				// A numbered suffix keeps the earlier recordings of the same name.
+				nom_dir = textBox_Rep.Text;
+				if (!nom_dir.EndsWith("\\"))
+					nom_dir = nom_dir + "\\";
+				int k = 0;
+				do {
+					nom = string.Format("{0}{1}_{2:D3}.dat", nom_dir, textBox_Nom_Fich.Text, k++);
+				} while (File.Exists(nom));
+			}
+			try {
+				Mu = File.Create(nom);
+			}
+			catch (IOException) {
+				call_verb("Impossible de créer le fichier " + nom + "\r\n", 1);
+				return -1;
+			}
+			file_open = true;
+			ecrit_config(Path.ChangeExtension(nom, ".txt"));
+			call_verb("Enregistrement dans " + nom + "\r\n", 0);
+			return 0;
+		}
+
+		// Lancement de l'acquisition : voies actives, type, puis start avec le declenchement choisi
+		// *****************************************************************************************
+		private unsafe void button_Start_Click(object sender, EventArgs e)
+		{
+			int i, k, n_oct = 3, nb_cpt = 0;
+			byte masque, trig = 0;
+			CheckBox[] cpt = { checkBox_CptA, checkBox_CptB, checkBox_CptC, checkBox_CptD };
+			if (record && !fich_auto && string.IsNullOrEmpty(acqui_name)) {
+				call_verb("Pas de fichier choisi pour l'enregistrement !" + "\r\n", 1);
+				return;
+			}
+			// The clock is sent again when the shown frequency is not the one sent.
+			if (!clock_def || num_freq != listBox_Freq.TopIndex)
+				listBox_Freq_Click(sender, e);
+			if (ecrit_fichier_dat() != 0)
+				return;
+
+			// Micros : module 0, one mask a beam. Blocs : module b, beam 0xFF, analog channels,
+			// status (bloc A) and counter.
+			byte[] bufd = valide_micros();
+			nb_voies = nb_micros;
+			for (i = 0; i < 128; i++) {
+				buf[0] = 5;
+				buf[1] = 0;
+				buf[2] = (byte)i;
+				buf[3] = bufd[i];
+				commande(n_oct);
+			}
+			status = checkBox_Status.Checked;
+			for (k = 0; k < 4; k++) {
+				masque = 0;
+				for (i = 0; i < 4; i++) {
+					if (grid_VA[k * 4 + i].Checked) {
+						masque |= (byte)(1 << i);
+						nb_voies++;
+					}
+				}
+				if (k == 0 && status) {
+					masque |= 0x40;
+					nb_voies++;
+				}
+				if (cpt[k].Checked) {
+					masque |= 0x80;
+					nb_voies++;
+					nb_cpt++;
+				}
+				buf[0] = 5;
+				buf[1] = (byte)k;
+				buf[2] = 0xFF;
+				buf[3] = masque;
+				commande(n_oct);
+			}
+			compteur = nb_cpt > 0;
+			bool flottant = radioButton_Float.Checked;
+			buf[0] = 9; 		// data type
+			buf[1] = (byte)(flottant ? 1 : 0);
+			commande(1);
+
+			if (radioButton_Start_Trig1.Checked)
+				trig = 1;
+			if (radioButton_Start_Trig2.Checked)
+				trig = 2;
+			if (!radioButton_Start_Soft.Checked) {
+				if (radioButton_Start_FD.Checked)
+					trig |= 0x40;
+				if (radioButton_Start_EH.Checked)
+					trig |= 0x80;
+				if (radioButton_Start_EB.Checked)
+					trig |= 0xC0;
+			}
+
+			// Only Stop, Abort and the info box stay usable during the run.
+			for (k = 0; k < 12; k++) {
+				enabled[k] = k == 10 || k == 11;
+			}
+			enable();
+			button_Start.Hide();
+			button_Stop.Show();
+			button_Abort.Show();
+			progressBar_Progress.Value = 0;
+			panel_Progress.Visible = count != 0;
+			label_Duree_Ecoulee.Text = "Durée écoulée";
+			label_Duree_Ecoulee.Show();
+			panel_dB.Show();
+			started = true;
+			stopped = false;
+			aborted = false;
+			fini = false;
+			erreur_compteur = false;
+			affichage_en_cours = false;
+			buf[0] = 2; 		// start
+			buf[1] = trig;
+			commande(1);
+			call_verb("Acquisition lancée" + "\r\n", 0);
+			lecture = new Thread(() => acquisition(nb_cpt, flottant));
+			lecture.IsBackground = true;
+			lecture.Start();
+		}
+
+		// Lecture des donnees hors du fil de l'interface : enregistrement, controle du compteur,
+		// niveaux des micros. L'interface n'est mise a jour que par BeginInvoke.
+		// ***************************************************************************************
+		private unsafe void acquisition(int nb_cpt, bool flottant)
+		{
+			const int LIBUSB_ERROR_TIMEOUT = -7;
+			int nv = nb_voies, transferes = 0, ret = 0, k, s;
+			uint recus = 0, ns;
+			// About a tenth of a second of data a block, at most 4 MB.
+			n_pkt = (uint)Math.Max(1, Math.Min((int)(frequence / 10), (1 << 20) / Math.Max(1, nv)));
+			byte[] donnees = new byte[n_pkt * nv * 4];
+			int[] niveaux = new int[nb_micros];
+			val_compteur = 0;
+			while (!stopped && !aborted && (count == 0 || recus < count)) {
+				ns = count == 0 ? n_pkt : Math.Min(n_pkt, count - recus);
+				fixed (byte* p = donnees) {
+					ret = Module1.libusb_bulk_transfer(handle, 0x81, p, (int)(ns * nv * 4), &transferes, (uint)TimeOut);
+				}
+				// A timeout before the data comes (a trigger still awaited) keeps waiting.
+				if (transferes == 0) {
+					if (ret == LIBUSB_ERROR_TIMEOUT)
+						continue;
+					BeginInvoke((MethodInvoker)delegate { call_verb(string.Format("Erreur USB {0}" + "\r\n", ret), 0); });
+					break;
+				}
+				if (Mu != null)
+					Mu.Write(donnees, 0, transferes);
+				ns = (uint)(transferes / 4 / nv);
+				fixed (byte* p = donnees) {
+					int* mots = (int*)p;
+					float* reels = (float*)p;
+					// Counter words count the samples: a jump means lost samples.
+					for (s = 0; compteur && s < ns; s++) {
+						int v = flottant ? (int)reels[s * nv] : mots[s * nv];
+						if (v != val_compteur) {
+							erreur_compteur = true;
+							string texte = string.Format("Erreur compteur : {0} au lieu de {1}" + "\r\n", v, val_compteur);
+							BeginInvoke((MethodInvoker)delegate { call_verb(texte, 0); });
+						}
+						val_compteur = v + 1;
+					}
+					// Level of each active micro : RMS over the block, 0 to 120 dB on 128 steps.
+					for (k = 0; k < niveaux.Length; k++) {
+						double somme = 0;
+						for (s = 0; s < ns; s++) {
+							double x = flottant ? reels[s * nv + nb_cpt + k] : mots[s * nv + nb_cpt + k];
+							somme += x * x;
+						}
+						double db = somme / ns > 1 ? 10 * Math.Log10(somme / ns) : 0;
+						niveaux[k] = Math.Min(127, (int)(db * 128 / 120));
+					}
+				}
+				recus += ns;
+				if (!affichage_en_cours) {
+					affichage_en_cours = true;
+					int[] copie = (int[])niveaux.Clone();
+					uint n = recus;
+					BeginInvoke((MethodInvoker)delegate { affiche_niveaux(copie, n); });
+				}
+			}
+			// On Abort the worker sends the stop command itself.
+			if (aborted) {
+				buf[0] = 3; 		// stop command (CMD_STOP)
+				buf[1] = 0;
+				commande(1);
+			}
+			string fichier = null;
+			if (Mu != null) {
+				fichier = Mu.Name;
+				Mu.Dispose();
+				Mu = null;
+			}
+			uint total = recus;
+			BeginInvoke((MethodInvoker)delegate { fin_acquisition(total, fichier, (int[])niveaux.Clone()); });
+		}
+
+		// Affichage des niveaux des micros actifs, de la progression et de la duree ecoulee
+		// *********************************************************************************
+		private unsafe void affiche_niveaux(int[] niveaux, uint recus)
+		{
+			for (int k = 0; k < niveaux.Length; k++) {
+				int n = niveaux[k];
+				grid_n[num_mic_valid[k] / 8, num_mic_valid[k] % 8].BackColor = Color.FromArgb(R_jet[n], V_jet[n], B_jet[n]);
+			}
+			if (count != 0)
+				progressBar_Progress.Value = (int)Math.Min(100, 100L * recus / count);
+			label_Duree_Ecoulee.Text = string.Format("Durée écoulée : {0:F1} s", recus / frequence);
+			affichage_en_cours = false;
+		}
+
+		// Fin de l'acquisition : bilan dans la fenetre d'info et ecran d'avant le Start
+		// *****************************************************************************
+		private void fin_acquisition(uint recus, string fichier, int[] niveaux)
+		{
+			affiche_niveaux(niveaux, recus);
+			call_verb(string.Format("Acquisition terminée : {0} échantillons reçus" + "\r\n", recus), 0);
+			if (fichier != null)
+				call_verb("Fichier : " + fichier + "\r\n", 0);
+			if (compteur)
+				call_verb(erreur_compteur ? "Erreurs de compteur !" + "\r\n" : "Compteur sans erreur" + "\r\n", 0);
+			file_open = false;
+			started = false;
+			fini = true;
+			button_Stop.Hide();
+			button_Abort.Hide();
+			button_Start.Show();
+			panel_Progress.Hide();
+			label_Duree_Ecoulee.Hide();
+			for (int k = 0; k < 12; k++) {
+				enabled[k] = true;
+			}
+			enable();
 		}
 	}
 }
