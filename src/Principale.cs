@@ -124,7 +124,7 @@ namespace MegamicrosACQ1024
 		public Point position_ini;
 		public Size taille_ini;
 		public Thread lecture;
-		public static volatile bool affichage_en_cours = false;
+		public volatile bool affichage_en_cours = false;
 
 		// Demarrage : fenetre, tableaux non geres, afficheur de niveaux, echelle de couleurs
 		// *********************************************************************************
@@ -1734,7 +1734,7 @@ namespace MegamicrosACQ1024
 				Mu = null;
 			}
 			uint total = recus;
-			BeginInvoke((MethodInvoker)delegate { fin_acquisition(total, fichier, (int[])niveaux.Clone()); });
+			BeginInvoke((MethodInvoker)delegate { fin_acquisition(total, fichier, niveaux); });
 		}
 
 		// Affichage des niveaux des micros actifs, de la progression et de la duree ecoulee

@@ -246,12 +246,19 @@ namespace MegamicrosACQ1024.Tests
 				Assert.Equal(s, mots[s * 9]);
 			}
 
+			// The next run, in float32 words, is aborted: the worker stops the box itself.
+			Champ<RadioButton>(f, "radioButton_Float").Checked = true;
 			Clic(f, "button_Start_Click");
 			Thread.Sleep(300);
 			Clic(f, "button_Abort_Click");
 			Attend(() => !f.started, 10);
-			Assert.True(new FileInfo(Path.Combine(dossier, "Test_001.dat")).Length > 0);
 			Assert.Equal(0, Lecture(f));
+			byte[] octets = File.ReadAllBytes(Path.Combine(dossier, "Test_001.dat"));
+			Assert.True(octets.Length > 36);
+			for (int s = 0; s < octets.Length / 36; s++) {
+				Assert.Equal(s, BitConverter.ToSingle(octets, s * 36));
+			}
+			Assert.False(Principale.erreur_compteur);
 		}
 
 		[Fact]
