@@ -1523,9 +1523,7 @@ namespace MegamicrosACQ1024
 				// As in lit_config, the beam, block and "Tous" boxes follow the micros loaded.
 				micro_valide(grid[j, 0], null);
 			}
-			valide_micros();
-			affiche_micros(false);
-			checkBox_Tous.Checked = paq_T.Checked;
+			button_Retour_Click(this, null);
 		}
 
 		// Envoi du nombre d'echantillons et, si enregistrement, ouverture du fichier .dat avec
