@@ -249,6 +249,12 @@ namespace MegamicrosACQ1024
 				// claim interface 0 (the first) of device 
 
 				retour = Module1.libusb_claim_interface(handle, 0);
+				if (retour != 0) {
+					Module1.libusb_close(handle);
+					handle = null;
+					call_verb(string.Format("Liaison USB refusée : erreur {0} !" + "\r\n", retour), 1);
+					return -1;
+				}
 				call_verb("Liaison USB activée !" + "\r\n", 0);
 				// Every command path checks this flag before it uses handle.
 				initialisation_FX3 = true;
@@ -804,17 +810,19 @@ namespace MegamicrosACQ1024
 			Module1.Sleep(tempo);
 			test_init = true;
 			// Verbose mode is forced off while the box is tested, so the reset messages are not
-			// printed during the check.
+			// printed during the check, then follows the advanced mode box again.
 			test = false;
 			if (test_boitier() != 0)
 			{
 				call_verb("Megamicros 1024 ne répond pas ! " + "\r\n" + "Vérifier l'alimentation !" + "\r\n", 1);
 				test_init = false;
+				test = checkBox_Test.Checked;
 				GC.KeepAlive(this);
 				return -1;
 			}
 			else {
 				test_init = false;
+				test = checkBox_Test.Checked;
 				call_verb("Megamicros 1024 détecté `" + "\r\n" + "\r\n", 0);
 				clock_def = false;
 				num_freq = -1;
@@ -892,223 +900,226 @@ namespace MegamicrosACQ1024
 			// Every micro is cleared first, so any beam that has no Faisceau line in the file
 			// stays off.
 			StreamReader sr = File.OpenText(config_name);
-			while ((s = sr.ReadLine()) != null) {
-				if (!string.IsNullOrEmpty(s)) {
-					// Lines starting with '[' or '%' are ignored. Empty lines are skipped before
-					// the first character is read.
-					chars = s.ToCharArray(0, 1);
-					if (!'['.Equals(chars[0])) {
-						if (!'%'.Equals(chars[0])) {
-							if (s.Contains("Frequence")) {
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								for (i = 0; i < splits.Length; i++) {
-									try {
-										// Tokens that do not parse as numbers are skipped. Parsing
-										// follows the current culture's decimal separator.
-										double val = Convert.ToDouble(splits[i]);
-										j = 0;
-										int[] tab_freq = FREQ;
-										for (int l = 0; l < tab_freq.Length; l++) {
-											int val_freq = tab_freq[l];
-											// FREQ holds divisors of 500000. A line reading 50000
-											// gives 500000 / 50000 = 10, which is index 0, the "
-											// 50 000" entry. A line reading 45454 gives 11, which
-											// is index 1.
-											if (val_freq == (int)(500000 / val))
-												break;
-											j++;
+			try {
+				while ((s = sr.ReadLine()) != null) {
+					if (!string.IsNullOrEmpty(s)) {
+						// Lines starting with '[' or '%' are ignored. Empty lines are skipped before
+						// the first character is read.
+						chars = s.ToCharArray(0, 1);
+						if (!'['.Equals(chars[0])) {
+							if (!'%'.Equals(chars[0])) {
+								if (s.Contains("Frequence")) {
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									for (i = 0; i < splits.Length; i++) {
+										try {
+											// Tokens that do not parse as numbers are skipped. Parsing
+											// follows the current culture's decimal separator.
+											double val = Convert.ToDouble(splits[i]);
+											j = 0;
+											int[] tab_freq = FREQ;
+											for (int l = 0; l < tab_freq.Length; l++) {
+												int val_freq = tab_freq[l];
+												// FREQ holds divisors of 500000. A line reading 50000
+												// gives 500000 / 50000 = 10, which is index 0, the "
+												// 50 000" entry. A line reading 45454 gives 11, which
+												// is index 1.
+												if (val_freq == (int)(500000 / val))
+													break;
+												j++;
+											}
+											listBox_Freq.TopIndex = j;
 										}
-										listBox_Freq.TopIndex = j;
-									}
-									catch (FormatException) {
-									}
-									catch (OverflowException) {
-									}
-								}
-							}
-							if (s.Contains("Duree")) {
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								for (i = 0; i < splits.Length; i++) {
-									try {
-										double val = Convert.ToDouble(splits[i]);
-										if (val != 0) {
-											decimal valeur = new decimal(val);
-											numericUpDown_Duree.Value = valeur;
+										catch (FormatException) {
 										}
-										else {
-											// A duration of 0 in the file means no fixed duration.
-											checkBox_Definie.Checked = false;
+										catch (OverflowException) {
 										}
 									}
-									catch (FormatException) {
-									}
-									catch (OverflowException) {
-									}
 								}
-							}
-							if (s.Contains("Faisceau")) {
-								// The beam number is the three characters after "Faisceau " (9
-								// characters). Tokens after the first are the 8 micro states,
-								// where 0 means off and any other value means on.
-								j = Convert.ToInt16(s.Substring(9, 3));
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								for (i = 0; i < 8; i++) {
-									tab[i] = 0;
-								}
-								int l = 0;
-								for (i = 1; i < splits.Length; i++) {
-									try {
-										tab[i - 1] = Convert.ToInt16(splits[i]);
-										l++;
-									}
-									catch (FormatException) {
-									}
-									catch (OverflowException) {
+								if (s.Contains("Duree")) {
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									for (i = 0; i < splits.Length; i++) {
+										try {
+											double val = Convert.ToDouble(splits[i]);
+											if (val != 0) {
+												decimal valeur = new decimal(val);
+												numericUpDown_Duree.Value = valeur;
+											}
+											else {
+												// A duration of 0 in the file means no fixed duration.
+												checkBox_Definie.Checked = false;
+											}
+										}
+										catch (FormatException) {
+										}
+										catch (OverflowException) {
+										}
 									}
 								}
-								for (i = 0; i < 8; i++) {
-									grid[j, i].Checked = Convert.ToBoolean(tab[i]);
-									// Calling micro_valide after each box keeps the beam, block
-									// and "Tous" boxes consistent with the micros just loaded.
-									micro_valide(grid[j, i], e1);
+								if (s.Contains("Faisceau")) {
+									// The beam number is the three characters after "Faisceau " (9
+									// characters). Tokens after the first are the 8 micro states,
+									// where 0 means off and any other value means on.
+									j = Convert.ToInt16(s.Substring(9, 3));
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									for (i = 0; i < 8; i++) {
+										tab[i] = 0;
+									}
+									int l = 0;
+									for (i = 1; i < splits.Length; i++) {
+										try {
+											tab[i - 1] = Convert.ToInt16(splits[i]);
+											l++;
+										}
+										catch (FormatException) {
+										}
+										catch (OverflowException) {
+										}
+									}
+									for (i = 0; i < 8; i++) {
+										grid[j, i].Checked = Convert.ToBoolean(tab[i]);
+										// Calling micro_valide after each box keeps the beam, block
+										// and "Tous" boxes consistent with the micros just loaded.
+										micro_valide(grid[j, i], e1);
+									}
+									valide_micros();
+									affiche_micros(false);
 								}
-								valide_micros();
-								affiche_micros(false);
-							}
-							if (s.Contains("Bloc")) {
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								j = -1;
-								string[] tab_bloc = BLOC;
-								for (int ll = 0; ll < tab_bloc.Length; ll++) {
-									string nom_bloc = tab_bloc[ll];
-									j++;
-									// j becomes the position of the block name in BLOC, and that
-									// block's 4 analog channels are grid_VA[j*4 .. j*4+3].
-									if (nom_bloc == splits[0]) {
-										break;
+								if (s.Contains("Bloc")) {
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									j = -1;
+									string[] tab_bloc = BLOC;
+									for (int ll = 0; ll < tab_bloc.Length; ll++) {
+										string nom_bloc = tab_bloc[ll];
+										j++;
+										// j becomes the position of the block name in BLOC, and that
+										// block's 4 analog channels are grid_VA[j*4 .. j*4+3].
+										if (nom_bloc == splits[0]) {
+											break;
+										}
+									}
+									for (i = 0; i < 4; i++) {
+										tab[i] = 0;
+									}
+									int l = 0;
+									for (i = 1; i < splits.Length; i++) {
+										try {
+											tab[l] = Convert.ToInt16(splits[i]);
+											l++;
+										}
+										catch (FormatException) {
+										}
+										catch (OverflowException) {
+										}
+									}
+									for (i = 0; i < 4; i++) {
+										grid_VA[j * 4 + i].Checked = Convert.ToBoolean(tab[i]);
 									}
 								}
-								for (i = 0; i < 4; i++) {
-									tab[i] = 0;
-								}
-								int l = 0;
-								for (i = 1; i < splits.Length; i++) {
-									try {
-										tab[l] = Convert.ToInt16(splits[i]);
-										l++;
+								if (s.Contains("Compteur")) {
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									for (i = 0; i < 4; i++) {
+										tab[i] = 0;
 									}
-									catch (FormatException) {
+									int l = 0;
+									for (i = 1; i < splits.Length; i++) {
+										try {
+											tab[l] = Convert.ToInt16(splits[i]);
+											l++;
+										}
+										catch (FormatException) {
+										}
+										catch (OverflowException) {
+										}
 									}
-									catch (OverflowException) {
+									// Counter entries only switch a counter on. A 0 in the file leaves
+									// a counter that is already checked as it was.
+									if (tab[0] != 0) {
+										checkBox_CptA.Checked = true;
 									}
-								}
-								for (i = 0; i < 4; i++) {
-									grid_VA[j * 4 + i].Checked = Convert.ToBoolean(tab[i]);
-								}
-							}
-							if (s.Contains("Compteur")) {
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								for (i = 0; i < 4; i++) {
-									tab[i] = 0;
-								}
-								int l = 0;
-								for (i = 1; i < splits.Length; i++) {
-									try {
-										tab[l] = Convert.ToInt16(splits[i]);
-										l++;
+									if (tab[1] != 0) {
+										checkBox_CptB.Checked = true;
 									}
-									catch (FormatException) {
+									if (tab[2] != 0) {
+										checkBox_CptC.Checked = true;
 									}
-									catch (OverflowException) {
+									if (tab[3] != 0) {
+										checkBox_CptD.Checked = true;
 									}
 								}
-								// Counter entries only switch a counter on. A 0 in the file leaves
-								// a counter that is already checked as it was.
-								if (tab[0] != 0) {
-									checkBox_CptA.Checked = true;
+								if (s.Contains("Trig")) {
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									// Token 2 is the start source. Token 3, the edge or level, is read
+									// only for Trig1 and Trig2.
+									if (splits[2] == "Soft")
+										radioButton_Start_Soft.Checked = true;
+									else {
+										if (splits[2] == "Trig1")
+											radioButton_Start_Trig1.Checked = true;
+										else
+											if (splits[2] == "Trig2")
+											radioButton_Start_Trig2.Checked = true;
+										if (splits[3] == "Flanc_montant")
+											radioButton_Start_FM.Checked = true;
+										else
+											if (splits[3] == "Flanc_descendant")
+											radioButton_Start_FD.Checked = true;
+										else
+											if (splits[3] == "Etat_haut")
+											radioButton_Start_EH.Checked = true;
+										else
+											if (splits[3] == "Etat_bas")
+											radioButton_Start_EB.Checked = true;
+									}
 								}
-								if (tab[1] != 0) {
-									checkBox_CptB.Checked = true;
-								}
-								if (tab[2] != 0) {
-									checkBox_CptC.Checked = true;
-								}
-								if (tab[3] != 0) {
-									checkBox_CptD.Checked = true;
-								}
-							}
-							if (s.Contains("Trig")) {
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								// Token 2 is the start source. Token 3, the edge or level, is read
-								// only for Trig1 and Trig2.
-								if (splits[2] == "Soft")
-									radioButton_Start_Soft.Checked = true;
-								else {
-									if (splits[2] == "Trig1")
-										radioButton_Start_Trig1.Checked = true;
+								if (s.Contains("Type")) {
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									if (splits[2] == "int32")
+										radioButton_Integer.Checked = true;
 									else
-										if (splits[2] == "Trig2")
-										radioButton_Start_Trig2.Checked = true;
-									if (splits[3] == "Flanc_montant")
-										radioButton_Start_FM.Checked = true;
-									else
-										if (splits[3] == "Flanc_descendant")
-										radioButton_Start_FD.Checked = true;
-									else
-										if (splits[3] == "Etat_haut")
-										radioButton_Start_EH.Checked = true;
-									else
-										if (splits[3] == "Etat_bas")
-										radioButton_Start_EB.Checked = true;
+										if (splits[2] == "float")
+										radioButton_Float.Checked = true;
 								}
-							}
-							if (s.Contains("Type")) {
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								if (splits[2] == "int32")
-									radioButton_Integer.Checked = true;
-								else
-									if (splits[2] == "float")
-									radioButton_Float.Checked = true;
-							}
-							if (s.Contains("Enregistrement")) {
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								if (splits[2] == "1")
-									checkBox_Record.Checked = true;
-								else
-									if (splits[2] == "0")
-									checkBox_Record.Checked = false;
-							}
-							if (s.Contains("Fichier")) {
-								checkBox_Nom_Fich.Checked = checkBox_Record.Checked;
-								// The value after '=' is a full path. Its last '\' segment becomes
-								// the file name and the rest becomes the directory, which always
-								// ends with '\'.
-								delimiter[0] = '=';
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								s = splits[1];
-								delimiter[0] = '\\';
-								splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-								textBox_Nom_Fich.Text = splits[splits.Length - 1];
-								while (splits[0].StartsWith(" ")) {
-									splits[0] = splits[0].Remove(0, 1);
+								if (s.Contains("Enregistrement")) {
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									if (splits[2] == "1")
+										checkBox_Record.Checked = true;
+									else
+										if (splits[2] == "0")
+										checkBox_Record.Checked = false;
 								}
-								nom_dir = "";
-								for (i = 0; i < splits.Length - 1; i++) {
-									nom_dir = nom_dir + splits[i] + "\\";
+								if (s.Contains("Fichier")) {
+									checkBox_Nom_Fich.Checked = checkBox_Record.Checked;
+									// The value after '=' is a full path. Its last '\' segment becomes
+									// the file name and the rest becomes the directory, which always
+									// ends with '\'.
+									delimiter[0] = '=';
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									s = splits[1];
+									delimiter[0] = '\\';
+									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+									textBox_Nom_Fich.Text = splits[splits.Length - 1];
+									while (splits[0].StartsWith(" ")) {
+										splits[0] = splits[0].Remove(0, 1);
+									}
+									nom_dir = "";
+									for (i = 0; i < splits.Length - 1; i++) {
+										nom_dir = nom_dir + splits[i] + "\\";
+									}
+									textBox_Rep.Text = nom_dir;
+									// The space delimiter is restored so the lines that follow are
+									// still split on spaces.
+									delimiter[0] = ' ';
 								}
-								textBox_Rep.Text = nom_dir;
-								// The space delimiter is restored so the lines that follow are
-								// still split on spaces.
-								delimiter[0] = ' ';
 							}
 						}
 					}
 				}
 			}
-
-			var stream = sr;
-			if (stream != null) {
-				stream.Dispose();
+			finally {
+				var stream = sr;
+				if (stream != null) {
+					stream.Dispose();
+				}
 			}
 		}
 
