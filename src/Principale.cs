@@ -45,7 +45,7 @@ namespace MegamicrosACQ1024
 		public bool commentaires = false;
 		public static bool fini = false;
 		public static bool fin_en_cours = false;
-		public static unsafe bool* t_fini = (bool*)Module1.fa(32u);
+		public static unsafe bool* t_fini = (bool*)Natif.alloue(32u);
 
 		public static bool record = false;
 		public static bool test = false;
@@ -55,8 +55,8 @@ namespace MegamicrosACQ1024
 		public static bool test_init = false;
 		public static bool err_timeout = false;
 		public static bool fich_auto = false;
-		public static unsafe bool* transf_arret = (bool*)Module1.fa(32u);
-        public static unsafe uint* pos_compteur = (uint*)Module1.fa(128u);
+		public static unsafe bool* transf_arret = (bool*)Natif.alloue(32u);
+        public static unsafe uint* pos_compteur = (uint*)Natif.alloue(128u);
 		public static int val_compteur;
 		public static int increment_compteur;
 		public static int increment_position;
@@ -76,12 +76,12 @@ namespace MegamicrosACQ1024
         public static int TimeOut;
         public static int nb_voies;
 
-        public static unsafe libusb_transfer** transfert = (libusb_transfer**)Module1.fa(128u);
+        public static unsafe libusb_transfer** transfert = (libusb_transfer**)Natif.alloue(128u);
 		public int retour;
 		public int nb_micros;
 		public int num_freq;
 		public unsafe byte* buf;
-		public static unsafe sbyte** buffers = (sbyte**)Module1.fa(128u);
+		public static unsafe sbyte** buffers = (sbyte**)Natif.alloue(128u);
 		public unsafe int* num_mic_valid;
 		public unsafe int* num_voies_valid;
 
@@ -130,12 +130,12 @@ namespace MegamicrosACQ1024
 		// *********************************************************************************
 		public unsafe Principale()
 		{
-			buf = (byte*)Module1.fa(64u);
-			R_jet = (int*)Module1.fa(512u);
-			V_jet = (int*)Module1.fa(512u);
-			B_jet = (int*)Module1.fa(512u);
-			num_mic_valid = (int*)Module1.fa(4096u);
-			num_voies_valid = (int*)Module1.fa(64u);
+			buf = (byte*)Natif.alloue(64u);
+			R_jet = (int*)Natif.alloue(512u);
+			V_jet = (int*)Natif.alloue(512u);
+			B_jet = (int*)Natif.alloue(512u);
+			num_mic_valid = (int*)Natif.alloue(4096u);
+			num_voies_valid = (int*)Natif.alloue(64u);
 			InitializeComponent();
 			txtBox_Info = textBox_Info;
 			TimeOut = 1000;
@@ -166,9 +166,9 @@ namespace MegamicrosACQ1024
 					lecture.Join();
 				}
 				reset_micros();
-				Module1.libusb_release_interface(handle, 0);
-				Module1.libusb_close(handle);
-				Module1.libusb_exit(null);
+				Natif.libusb_release_interface(handle, 0);
+				Natif.libusb_close(handle);
+				Natif.libusb_exit(null);
 			}
 
 			// Designer components are released after the device, which matches what Dispose does.
@@ -195,7 +195,7 @@ namespace MegamicrosACQ1024
 			// Vendor request, host to device, with index and value always 0. The request byte
 			// carries the command code and the payload goes in the data stage. The call returns
 			// the byte count sent, or a negative code, and waits at most TimeOut.
-			int retour = Module1.libusb_control_transfer(udh, requestType, (byte)request, (ushort)index, (ushort)value, data, (ushort)length, (uint)TimeOut);
+			int retour = Natif.libusb_control_transfer(udh, requestType, (byte)request, (ushort)index, (ushort)value, data, (ushort)length, (uint)TimeOut);
 			return retour;
 		}
 
@@ -235,22 +235,22 @@ namespace MegamicrosACQ1024
 			// Any previous session is released before reopening, so Init can be pressed again
 			// without holding the interface twice.
 			if (handle != null) {
-				Module1.libusb_release_interface(handle, 0);
-				Module1.libusb_close(handle);
+				Natif.libusb_release_interface(handle, 0);
+				Natif.libusb_close(handle);
 			}
 
 			initialisation_FX3 = false;
 			handle = null;
-			ret = Module1.libusb_init(null);
+			ret = Natif.libusb_init(null);
 
-			Module1.libusb_set_debug(null, LIBUSB_LOG_LEVEL_INFO);
-			handle = Module1.libusb_open_device_with_vid_pid(null, MEGAMICROS_VID, ACQ_1024_PID);
+			Natif.libusb_set_debug(null, LIBUSB_LOG_LEVEL_INFO);
+			handle = Natif.libusb_open_device_with_vid_pid(null, MEGAMICROS_VID, ACQ_1024_PID);
 			if (handle != null) {
 				// claim interface 0 (the first) of device 
 
-				retour = Module1.libusb_claim_interface(handle, 0);
+				retour = Natif.libusb_claim_interface(handle, 0);
 				if (retour != 0) {
-					Module1.libusb_close(handle);
+					Natif.libusb_close(handle);
 					handle = null;
 					call_verb(string.Format("Liaison USB refusée : erreur {0} !" + "\r\n", retour), 1);
 					return -1;
@@ -799,15 +799,15 @@ namespace MegamicrosACQ1024
 			if (!initialisation_FX3) {
 				return -1;
 			}
-			Module1.Sleep(tempo);
+			Natif.Sleep(tempo);
 			button_Reset_PH_Click(this, e);
-			Module1.Sleep(tempo);
+			Natif.Sleep(tempo);
 			button_Reset_Micros_Click(this, e);
-			Module1.Sleep(tempo);
+			Natif.Sleep(tempo);
 			button_Reset_PH_Click(this, e);
-			Module1.Sleep(tempo);
+			Natif.Sleep(tempo);
 			button_Reset_FX3_Click(this, e);
-			Module1.Sleep(tempo);
+			Natif.Sleep(tempo);
 			test_init = true;
 			// Verbose mode is forced off while the box is tested, so the reset messages are not
 			// printed during the check, then follows the advanced mode box again.
@@ -862,7 +862,7 @@ namespace MegamicrosACQ1024
 			buf[0] = 2; 		// start soft
 			buf[1] = 0;
 			commande(1);
-			Module1.libusb_bulk_transfer(handle, 0x81, (byte*)mots, nb_ech * 4, &transferes, (uint)TimeOut);
+			Natif.libusb_bulk_transfer(handle, 0x81, (byte*)mots, nb_ech * 4, &transferes, (uint)TimeOut);
 			buf[0] = 3; 		// stop
 			buf[1] = 0;
 			commande(1);
@@ -1231,7 +1231,7 @@ namespace MegamicrosACQ1024
 				call_verb("Acquisition stoppée avant la fin" + "\r\n", 0);
 			else if (test)
 				call_verb("Stopped" + "\r\n", 0);
-			Module1.Sleep(1);
+			Natif.Sleep(1);
 			GC.KeepAlive(this);
 		}
 
@@ -1686,7 +1686,7 @@ namespace MegamicrosACQ1024
 			while (!stopped && !aborted && (count == 0 || recus < count)) {
 				ns = count == 0 ? n_pkt : Math.Min(n_pkt, count - recus);
 				fixed (byte* p = donnees) {
-					ret = Module1.libusb_bulk_transfer(handle, 0x81, p, (int)(ns * nv * 4), &transferes, (uint)TimeOut);
+					ret = Natif.libusb_bulk_transfer(handle, 0x81, p, (int)(ns * nv * 4), &transferes, (uint)TimeOut);
 				}
 				// A timeout before the data comes (a trigger still awaited) keeps waiting.
 				if (transferes == 0) {

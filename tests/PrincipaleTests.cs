@@ -272,7 +272,7 @@ namespace MegamicrosACQ1024.Tests
 			f.Close();
 			Assert.True(f.IsDisposed);
 			Assert.False(f.lecture.IsAlive);
-			f.handle = Module1.libusb_open_device_with_vid_pid(null, 0xFE27, 0xAC02);
+			f.handle = Natif.libusb_open_device_with_vid_pid(null, 0xFE27, 0xAC02);
 			Assert.Equal(0, Lecture(f));
 			f = null;
 		}
@@ -282,7 +282,7 @@ namespace MegamicrosACQ1024.Tests
 		{
 			var octets = stackalloc byte[64];
 			int transferes = 0;
-			Module1.libusb_bulk_transfer(p.handle, 0x81, octets, 64, &transferes, 200);
+			Natif.libusb_bulk_transfer(p.handle, 0x81, octets, 64, &transferes, 200);
 			return transferes;
 		}
 	}

@@ -21,13 +21,13 @@ namespace MegamicrosACQ1024
 	{
 	}
 
-	public static class Module1
+	public static class Natif
 	{
 		const string LIBUSB = "libusb-1.0";
 
 		// Bloc de memoire non geree mis a zero (tableaux statiques de Principale)
 		// ************************************************************************
-		public static unsafe void* fa(uint size)
+		public static unsafe void* alloue(uint size)
 		{
 			IntPtr bloc = Marshal.AllocHGlobal((int)size);
 			byte* octets = (byte*)bloc;
