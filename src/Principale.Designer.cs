@@ -17,7 +17,7 @@ namespace MegamicrosACQ1024
 	        if (disposing)
             {
                 try {
-                    fc();
+                    fermeture();
                 }
                 finally {
                     base.Dispose(true);

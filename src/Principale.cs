@@ -155,7 +155,7 @@ namespace MegamicrosACQ1024
 			enable();
 		}
 
-        private unsafe void fc()
+        private unsafe void fermeture()
 		{
 			// Micros are reset before the interface is released, while the handle can still send
 			// commands.
