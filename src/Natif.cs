@@ -1,9 +1,8 @@
-//	Objet			:	Tableaux non geres, attente et appels de la librairie libusb-1.0
+//	Objet			:	Tableaux non geres et appels de la librairie libusb-1.0
 
 
 using System;
 using System.Runtime.InteropServices;
-using System.Threading;
 
 namespace MegamicrosACQ1024
 {
@@ -35,13 +34,6 @@ namespace MegamicrosACQ1024
 				octets[i] = 0;
 			}
 			return octets;
-		}
-
-		// Attente en millisecondes
-		// ************************
-		public static void Sleep(uint ms)
-		{
-			Thread.Sleep((int)ms);
 		}
 
 		[DllImport(LIBUSB)]

@@ -791,7 +791,7 @@ namespace MegamicrosACQ1024
 		{
 			EventArgs e = null;
 			e = null;
-			uint tempo = 10;
+			int tempo = 10;
 
 			// Reset fx3
 			button_Reset_FX3_Click(this, e);
@@ -799,15 +799,15 @@ namespace MegamicrosACQ1024
 			if (!initialisation_FX3) {
 				return -1;
 			}
-			Natif.Sleep(tempo);
+			Thread.Sleep(tempo);
 			button_Reset_PH_Click(this, e);
-			Natif.Sleep(tempo);
+			Thread.Sleep(tempo);
 			button_Reset_Micros_Click(this, e);
-			Natif.Sleep(tempo);
+			Thread.Sleep(tempo);
 			button_Reset_PH_Click(this, e);
-			Natif.Sleep(tempo);
+			Thread.Sleep(tempo);
 			button_Reset_FX3_Click(this, e);
-			Natif.Sleep(tempo);
+			Thread.Sleep(tempo);
 			test_init = true;
 			// Verbose mode is forced off while the box is tested, so the reset messages are not
 			// printed during the check, then follows the advanced mode box again.
@@ -1231,7 +1231,7 @@ namespace MegamicrosACQ1024
 				call_verb("Acquisition stoppée avant la fin" + "\r\n", 0);
 			else if (test)
 				call_verb("Stopped" + "\r\n", 0);
-			Natif.Sleep(1);
+			Thread.Sleep(1);
 			GC.KeepAlive(this);
 		}
 
