@@ -178,9 +178,6 @@ namespace MegamicrosACQ1024
 					disposable.Dispose();
 				}
 			}
-
-			// This keeps the form alive until the native cleanup above has finished.
-			GC.KeepAlive(this);
 		}
 
 		// commande p,rasie sur le port usb par argument
@@ -258,12 +255,10 @@ namespace MegamicrosACQ1024
 				call_verb("Liaison USB activée !" + "\r\n", 0);
 				// Every command path checks this flag before it uses handle.
 				initialisation_FX3 = true;
-				GC.KeepAlive(this);
 				return 0;
 			}
 			else {
 				call_verb("Pas de détection de Megamicros !" + "\r\n", 1);
-				GC.KeepAlive(this);
 				return -1;
 			}
 		}
@@ -817,7 +812,6 @@ namespace MegamicrosACQ1024
 				call_verb("Megamicros 1024 ne répond pas ! " + "\r\n" + "Vérifier l'alimentation !" + "\r\n", 1);
 				test_init = false;
 				test = checkBox_Test.Checked;
-				GC.KeepAlive(this);
 				return -1;
 			}
 			else {
@@ -832,7 +826,6 @@ namespace MegamicrosACQ1024
 				started = false;
 				stopped = false;
 				file_open = false;
-				GC.KeepAlive(this);
 				return 0;
 			}
 		}
@@ -1232,7 +1225,6 @@ namespace MegamicrosACQ1024
 			else if (test)
 				call_verb("Stopped" + "\r\n", 0);
 			Thread.Sleep(1);
-			GC.KeepAlive(this);
 		}
 
 		// Routine d'activation/desactivation de boites d'enregistrements et interfaces associees
@@ -1362,10 +1354,8 @@ namespace MegamicrosACQ1024
 			fn = null;
 			Mu = null;
 			bufd = null;
-			if (saveFileDialog_Micros.ShowDialog() != DialogResult.OK) {
-                System.GC.KeepAlive(this);
+			if (saveFileDialog_Micros.ShowDialog() != DialogResult.OK)
 				return;
-			}
 
 			bufd = valide_micros();
 			fn = saveFileDialog_Micros.FileName;
@@ -1384,7 +1374,6 @@ namespace MegamicrosACQ1024
 					stream.Dispose();
 				}
 			}
-            System.GC.KeepAlive(this);
 		}
 
 		// Validation et destructions des boites d'affichage des micros ...
@@ -1430,13 +1419,10 @@ namespace MegamicrosACQ1024
 		// ***********************************************************************
 		private void button_Sauv_Config_Click(object sender, EventArgs e)
 		{
-			if (saveFileDialog_Config.ShowDialog() != DialogResult.OK) {
-                System.GC.KeepAlive(this);
+			if (saveFileDialog_Config.ShowDialog() != DialogResult.OK)
 				return;
-			}
 
 			ecrit_config(saveFileDialog_Config.FileName);
-            System.GC.KeepAlive(this);
 		}
 
 		// Similaire precedent
@@ -1446,7 +1432,6 @@ namespace MegamicrosACQ1024
 			if (openFileDialog_Config.ShowDialog() != DialogResult.OK)
 				return;
 			lit_config(openFileDialog_Config.FileName);
-            System.GC.KeepAlive(this);
 		}
 
 		// Routine de creation automatique des fichiers util lors de "tests" et d'acquisitions automatiques
