@@ -69,9 +69,9 @@ namespace MegamicrosACQ1024
 		public uint count = 0;
 		public uint n_pkt;
 		public uint num_pkt_aff;
-		public static uint num_pkt = default(uint);
+		public static uint num_pkt;
         public static ulong ntr;
-		public static ulong ntw = default(ulong);
+		public static ulong ntw;
 
         public static int TimeOut;
         public static int nb_voies;
@@ -173,10 +173,7 @@ namespace MegamicrosACQ1024
 
 			// Designer components are released after the device, which matches what Dispose does.
 			if (components != null) {
-				var disposable = components;
-				if (disposable != null) {
-					disposable.Dispose();
-				}
+				components.Dispose();
 			}
 		}
 
@@ -192,8 +189,7 @@ namespace MegamicrosACQ1024
 			// Vendor request, host to device, with index and value always 0. The request byte
 			// carries the command code and the payload goes in the data stage. The call returns
 			// the byte count sent, or a negative code, and waits at most TimeOut.
-			int retour = Natif.libusb_control_transfer(udh, requestType, (byte)request, (ushort)index, (ushort)value, data, (ushort)length, (uint)TimeOut);
-			return retour;
+			return Natif.libusb_control_transfer(udh, requestType, (byte)request, (ushort)index, (ushort)value, data, (ushort)length, (uint)TimeOut);
 		}
 
 		// Routine d'affichage sur la fenetre du haut droite
@@ -227,7 +223,6 @@ namespace MegamicrosACQ1024
 			const int MEGAMICROS_VID = 0xFE27;
 			const int ACQ_1024_PID = 0xAC02;
 			int retour;
-			int ret = 0;
 
 			// Any previous session is released before reopening, so Init can be pressed again
 			// without holding the interface twice.
@@ -238,7 +233,7 @@ namespace MegamicrosACQ1024
 
 			initialisation_FX3 = false;
 			handle = null;
-			ret = Natif.libusb_init(null);
+			Natif.libusb_init(null);
 
 			Natif.libusb_set_debug(null, LIBUSB_LOG_LEVEL_INFO);
 			handle = Natif.libusb_open_device_with_vid_pid(null, MEGAMICROS_VID, ACQ_1024_PID);
@@ -274,8 +269,7 @@ namespace MegamicrosACQ1024
 			// example, calcul_count sends 4 arguments as request 180 with 5 bytes, and Stop sends
 			// 1 argument as request 177 with 2 bytes.
 			int request = unchecked((byte)nb_arg) + 176;
-			int retour = write_command(handle, request, buf, nb_arg + 1);
-			return retour;
+			return write_command(handle, request, buf, nb_arg + 1);
 		}
 
 		// Routine de creation des cases du panel de gauche
@@ -453,9 +447,7 @@ namespace MegamicrosACQ1024
 		{
 			int indx_F = 0;
 			int i, j;
-			CheckBox src = null;
-			src = null;
-			src = (CheckBox)sender;
+			CheckBox src = (CheckBox)sender;
 			// The sender is found by reference among the 128 beam boxes.
 			for (i = 0; i < 128; i++) {
 				if (src == faisceaux_T[i])
@@ -489,9 +481,7 @@ namespace MegamicrosACQ1024
 		{
 			int indx = 0;
 			int i, j;
-			CheckBox src = null;
-			src = null;
-			src = (CheckBox)sender;
+			CheckBox src = (CheckBox)sender;
 			for (i = 0; i < 16; i++) {
 				if (src == bloc_T[i])
 					indx = i;
@@ -515,9 +505,7 @@ namespace MegamicrosACQ1024
 		public void tout_valide(object sender, EventArgs e)
 		{
 			int i, j;
-			CheckBox src = null;
-			src = null;
-			src = (CheckBox)sender;
+			CheckBox src = (CheckBox)sender;
 			for (i = 0; i < 128; i++) {
 				faisceaux_T[i].Checked = src.Checked;
 				for (j = 0; j < 8; j++) {
@@ -537,9 +525,7 @@ namespace MegamicrosACQ1024
 			int indx_F = 0;
 			int indx_B;
 			int i, j;
-			CheckBox src = null;
-			src = null;
-			src = (CheckBox)sender;
+			CheckBox src = (CheckBox)sender;
 			for (i = 0; i < 128; i++) {
 				for (j = 0; j < 8; j++) {
 					if (src == grid[i, j]) {
@@ -649,9 +635,7 @@ namespace MegamicrosACQ1024
 				if (!clock_def)
 					listBox_Freq_Click(sender, e);
 				if (retour == 0) {
-					decimal dec_value = numericUpDown_Duree.Value;
-					double duree_r = decimal.ToDouble(dec_value);
-					duree = unchecked((float)duree_r);
+					duree = (float)decimal.ToDouble(numericUpDown_Duree.Value);
 					// The count is the number of samples, truncated to an integer. For example, 5
 					// s at 50 000 Hz gives 5 * 10 * 50000 / 10 = 250000.
 					count = unchecked((uint)(((ulong)(duree * 10.0 * frequence)) / 10));
@@ -698,9 +682,8 @@ namespace MegamicrosACQ1024
 		public unsafe void init_colorbar()
 		{
 			int i, j;
-			Bitmap bmp = null;
-			Color col = ColorTranslator.FromOle(0);
-			bmp = null;
+			Bitmap bmp;
+			Color col;
 			for (i = 0; i < 128; i++) {
 				R_jet[i] = 0;
 				V_jet[i] = 0;
@@ -785,7 +768,6 @@ namespace MegamicrosACQ1024
 		public int initialise()
 		{
 			EventArgs e = null;
-			e = null;
 			int tempo = 10;
 
 			// Reset fx3
@@ -874,14 +856,12 @@ namespace MegamicrosACQ1024
 		{
 			int i;
 			string[] splits;
-			string s = "";
-			char[] chars = null;
-			splits = new string[20];
+			string s;
+			char[] chars;
 			char[] delimiter = new char[1] {
 			                                   ' '
 			                               };
 			int[] tab = new int[8];
-			EventArgs e1 = null;
 			int j = 0;
 
 			// Initialisation des cases des micros a FALSE
@@ -899,8 +879,8 @@ namespace MegamicrosACQ1024
 						// Lines starting with '[' or '%' are ignored. Empty lines are skipped before
 						// the first character is read.
 						chars = s.ToCharArray(0, 1);
-						if (!'['.Equals(chars[0])) {
-							if (!'%'.Equals(chars[0])) {
+						if (chars[0] != '[') {
+							if (chars[0] != '%') {
 								if (s.Contains("Frequence")) {
 									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 									for (i = 0; i < splits.Length; i++) {
@@ -909,9 +889,7 @@ namespace MegamicrosACQ1024
 											// follows the current culture's decimal separator.
 											double val = Convert.ToDouble(splits[i]);
 											j = 0;
-											int[] tab_freq = FREQ;
-											for (int l = 0; l < tab_freq.Length; l++) {
-												int val_freq = tab_freq[l];
+											foreach (int val_freq in FREQ) {
 												// FREQ holds divisors of 500000. A line reading 50000
 												// gives 500000 / 50000 = 10, which is index 0, the "
 												// 50 000" entry. A line reading 45454 gives 11, which
@@ -972,7 +950,7 @@ namespace MegamicrosACQ1024
 										grid[j, i].Checked = Convert.ToBoolean(tab[i]);
 										// Calling micro_valide after each box keeps the beam, block
 										// and "Tous" boxes consistent with the micros just loaded.
-										micro_valide(grid[j, i], e1);
+										micro_valide(grid[j, i], null);
 									}
 									valide_micros();
 									affiche_micros(false);
@@ -980,9 +958,7 @@ namespace MegamicrosACQ1024
 								if (s.Contains("Bloc")) {
 									splits = s.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 									j = -1;
-									string[] tab_bloc = BLOC;
-									for (int ll = 0; ll < tab_bloc.Length; ll++) {
-										string nom_bloc = tab_bloc[ll];
+									foreach (string nom_bloc in BLOC) {
 										j++;
 										// j becomes the position of the block name in BLOC, and that
 										// block's 4 analog channels are grid_VA[j*4 .. j*4+3].
@@ -1109,10 +1085,7 @@ namespace MegamicrosACQ1024
 				}
 			}
 			finally {
-				var stream = sr;
-				if (stream != null) {
-					stream.Dispose();
-				}
+				sr.Dispose();
 			}
 		}
 
@@ -1265,9 +1238,7 @@ namespace MegamicrosACQ1024
 		{
 			// A new duration makes the count already sent out of date.
 			count_def = false;
-			decimal dec_value = numericUpDown_Duree.Value;
-			double duree_r = decimal.ToDouble(dec_value);
-			duree = unchecked((float)duree_r);
+			duree = (float)decimal.ToDouble(numericUpDown_Duree.Value);
 		}
 
 		// Routine correspondant a la commande LIBUSB encodee B0 00
@@ -1294,7 +1265,7 @@ namespace MegamicrosACQ1024
 			}
 			// Request 192 (0xC0) with no data stage resets the FX3.
 			int request = 192;
-			int retour = write_command(handle, request, buf, 0);
+			write_command(handle, request, buf, 0);
 			if (test)
 				call_verb("Reset FX3" + "\r\n", 0);
 		}
@@ -1311,7 +1282,7 @@ namespace MegamicrosACQ1024
 			}
 			// Request 196 (0xC4) with no data stage resets the PH.
 			int request = 196;
-			int retour = write_command(handle, request, buf, 0);
+			write_command(handle, request, buf, 0);
 			if (test)
 				call_verb("Reset Pseudo Hard (C4)" + "\r\n", 0);
 		}
@@ -1348,18 +1319,11 @@ namespace MegamicrosACQ1024
 		// *******************************************************************************
 		private void button_Save_Micros_Click(object sender, EventArgs e)
 		{
-			FileStream Mu = null;
-			byte[] bufd = null;
-			string fn = null;
-			fn = null;
-			Mu = null;
-			bufd = null;
 			if (saveFileDialog_Micros.ShowDialog() != DialogResult.OK)
 				return;
 
-			bufd = valide_micros();
-			fn = saveFileDialog_Micros.FileName;
-			Mu = File.Create(fn);
+			byte[] bufd = valide_micros();
+			FileStream Mu = File.Create(saveFileDialog_Micros.FileName);
 			try {
 				// The selection file is always 128 bytes taken from valide_micros.
 				Mu.Write(bufd, 0, 128);
@@ -1369,10 +1333,7 @@ namespace MegamicrosACQ1024
 				call_verb("Erreur écriture", 0);
 			}
 			finally {
-				var stream = Mu;
-				if (stream != null) {
-					stream.Dispose();
-				}
+				Mu.Dispose();
 			}
 		}
 
@@ -1398,17 +1359,13 @@ namespace MegamicrosACQ1024
 		// *********************************************************************
 		private unsafe void numericUpDown_Delay_ValueChanged(object sender, EventArgs e)
 		{
-			decimal del;
-			decimal val;
 			int nargs = 1;
 			// This is command 7 with one parameter, the delay. In advanced mode the value comes
 			// from the spin box. Otherwise it comes from DELAY for the selected frequency.
 			buf[0] = 7; 		// command entry - DELAY
 			if (test) {
-				val = numericUpDown_Delay.Value;
-				buf[1] = unchecked((byte)decimal.ToDouble(val));
-				del = numericUpDown_Delay.Value;
-				call_verb(string.Format("N_DELAY : {0:G}  \r\n", del), 0);
+				buf[1] = (byte)decimal.ToDouble(numericUpDown_Delay.Value);
+				call_verb(string.Format("N_DELAY : {0:G}  \r\n", numericUpDown_Delay.Value), 0);
 			}
 			else
 				buf[1] = unchecked((byte)DELAY[listBox_Freq.TopIndex]);
@@ -1456,8 +1413,6 @@ namespace MegamicrosACQ1024
 		// *********************************************************************************************
 		private void textBox_Racine_DoubleClick(object sender, EventArgs e)
 		{
-			char[] caract = null;
-			caract = null;
 			nom_dir = textBox_Rep.Text;
 			if (Directory.Exists(nom_dir)) {
 				folderBrowserDialog_Rep.SelectedPath = nom_dir;
@@ -1468,7 +1423,7 @@ namespace MegamicrosACQ1024
 
 			nom_dir = folderBrowserDialog_Rep.SelectedPath;
 			textBox_Rep.Text = nom_dir;
-			caract = nom_dir.ToCharArray(nom_dir.Length - 1, 1);
+			char[] caract = nom_dir.ToCharArray(nom_dir.Length - 1, 1);
 			// nom_dir gets a trailing '\' for building paths, while the text box keeps the folder
 			// as the dialog returned it.
 			if (caract[0] != '\\')
@@ -1727,8 +1682,7 @@ namespace MegamicrosACQ1024
 				Mu.Dispose();
 				Mu = null;
 			}
-			uint total = recus;
-			BeginInvoke((MethodInvoker)delegate { fin_acquisition(total, fichier, niveaux); });
+			BeginInvoke((MethodInvoker)delegate { fin_acquisition(recus, fichier, niveaux); });
 		}
 
 		// Affichage des niveaux des micros actifs, de la progression et de la duree ecoulee
