@@ -189,7 +189,7 @@ namespace MegamicrosACQ1024
 			// Vendor request, host to device, with index and value always 0. The request byte
 			// carries the command code and the payload goes in the data stage. The call returns
 			// the byte count sent, or a negative code, and waits at most TimeOut.
-			return Natif.libusb_control_transfer(udh, requestType, (byte)request, (ushort)index, (ushort)value, data, (ushort)length, (uint)TimeOut);
+			return Natif.libusb_control_transfer(udh, requestType, (byte)request, (ushort)value, (ushort)index, data, (ushort)length, (uint)TimeOut);
 		}
 
 		// Routine d'affichage sur la fenetre du haut droite
