@@ -268,7 +268,7 @@ namespace MegamicrosACQ1024
 			// command code and buf[1..nb_arg] its parameters, so nb_arg + 1 bytes are sent. For
 			// example, calcul_count sends 4 arguments as request 180 with 5 bytes, and Stop sends
 			// 1 argument as request 177 with 2 bytes.
-			int request = unchecked((byte)nb_arg) + 176;
+			int request = nb_arg + 176;
 			return write_command(handle, request, buf, nb_arg + 1);
 		}
 
@@ -638,7 +638,7 @@ namespace MegamicrosACQ1024
 					duree = (float)decimal.ToDouble(numericUpDown_Duree.Value);
 					// The count is the number of samples, truncated to an integer. For example, 5
 					// s at 50 000 Hz gives 5 * 10 * 50000 / 10 = 250000.
-					count = unchecked((uint)(((ulong)(duree * 10.0 * frequence)) / 10));
+					count = (uint)((ulong)(duree * 10.0 * frequence) / 10);
 					// A count of 0 is sent when the duration is not defined, and Stop then treats
 					// the run as having no fixed end.
 					if (!checkBox_Definie.Checked)
@@ -646,10 +646,10 @@ namespace MegamicrosACQ1024
 					buf[0] = 4;
 					// The count is sent least significant byte first. 250000 = 0x0003D090 goes out
 					// as 0x90, 0xD0, 0x03, 0x00.
-					buf[1] = (byte)(count & 255);
-					buf[2] = (byte)((count & 65280) >> 8);
-					buf[3] = (byte)((count & 16711680) >> 16);
-					buf[4] = (byte)((count & 4278190080) >> 24);
+					buf[1] = (byte)(count & 0xFF);
+					buf[2] = (byte)((count & 0xFF00) >> 8);
+					buf[3] = (byte)((count & 0xFF0000) >> 16);
+					buf[4] = (byte)((count & 0xFF000000) >> 24);
 					commande(n_oct);
 					count_def = true;
 				}
@@ -1209,8 +1209,8 @@ namespace MegamicrosACQ1024
 			checkBox_Nom_Fich.Visible = record;
 			// The "Fichier" button and the name panel are never shown together. Which one appears
 			// depends on automatic naming.
-			button_Fichier.Visible = record && !checkBox_Nom_Fich.Checked ? true : false;
-			groupBox_Nom_Fich.Visible = record && checkBox_Nom_Fich.Checked ? true : false;
+			button_Fichier.Visible = record && !checkBox_Nom_Fich.Checked;
+			groupBox_Nom_Fich.Visible = record && checkBox_Nom_Fich.Checked;
 		}
 
 		// activation ou non du mode "avance"
@@ -1368,7 +1368,7 @@ namespace MegamicrosACQ1024
 				call_verb(string.Format("N_DELAY : {0:G}  \r\n", numericUpDown_Delay.Value), 0);
 			}
 			else
-				buf[1] = unchecked((byte)DELAY[listBox_Freq.TopIndex]);
+				buf[1] = (byte)DELAY[listBox_Freq.TopIndex];
 			commande(nargs);
 		}
 
