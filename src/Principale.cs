@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.Threading;
 
 namespace MegamicrosACQ1024
